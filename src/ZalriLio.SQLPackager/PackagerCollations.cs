@@ -1231,15 +1231,15 @@ new Collation()
 		/// <param name="sqlv">Example: 8 for SQL 2000, 9 for SQL 2005, 10 for SQL Server 2008</param>
 		/// <returns></returns>
 		static internal string[] GetCollations(int sqlv) {
-			var linst = CollationsForServer(sqlv);
-			linst.Insert(0, "<server default>");
-			linst.Sort();
+			var list = CollationsForServer(sqlv);
+			list.Insert(0, "<server default>");
+			list.Sort();
 
-			return linst.ToArray();
+			return list.ToArray();
 		}
 
 		static List<string> SS2KCollations() { 
-			List<string> linst = new List<string>(1000);
+			List<string> list = new List<string>(1000);
 		
 			for(int i=0;i<s_Langs.Length;++i)
 			{
@@ -1252,16 +1252,16 @@ new Collation()
 					}
 
 					foreach(string end in collationEndings2000) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 				}
 			}
 			
-			return linst;
+			return list;
 		}
 
 		static List<string> SS2K5Collations() {
-			List<string> linst = new List<string>(1000);
+			List<string> list = new List<string>(1000);
 		
 			for(int i=0;i<s_Langs.Length+s_Langs2005.Length;++i)
 			{
@@ -1269,20 +1269,20 @@ new Collation()
 				if(! String.IsNullOrEmpty(name))
 				{
 					foreach(string end in collationEndings2000) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 
 					foreach(string end in collationEndings2005) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 				}
 			}
 			
-			return linst;
+			return list;
 		}
 
 		static List<string> SS2K8Collations() {
-			List<string> linst = new List<string>(1000);
+			List<string> list = new List<string>(1000);
 		
 			for(int i=0;i<s_Langs.Length + s_Langs2008.Length;++i)
 			{
@@ -1295,20 +1295,20 @@ new Collation()
 					}
 
 					foreach (string end in collationEndings2000) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 
 					foreach (string end in collationEndings2005) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 
 					foreach (string end in collationEndings2008) {
-						linst.Add(name + end);
+						list.Add(name + end);
 					}
 				}
 			}
 			
-			return linst;
+			return list;
 		}
 
 	}
